@@ -189,8 +189,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -201,8 +200,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -242,8 +240,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -254,8 +251,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -295,8 +291,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -307,8 +302,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -348,8 +342,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -360,8 +353,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -401,8 +393,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -413,8 +404,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -454,8 +444,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -466,8 +455,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -507,8 +495,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -519,8 +506,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -560,8 +546,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -572,8 +557,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -613,8 +597,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -625,8 +608,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -666,8 +648,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -678,8 +659,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -719,8 +699,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -731,8 +710,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -772,8 +750,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Combine(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Combine(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
@@ -784,8 +761,7 @@ namespace LatsCAD_Ribbon_VC2010
                     ehOld = this.ehHandler;
                     do
                     {
-                        ehNew = ehOld;
-                        ehNew = (EventHandler)System.Delegate.Remove(ehNew, value);
+                        ehNew = (EventHandler)System.Delegate.Remove(ehOld, value);
                         ehOld = System.Threading.Interlocked.CompareExchange(ref ehHandler, ehNew, ehOld);
                     }
                     while (ehNew != ehOld);
